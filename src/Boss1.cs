@@ -8,7 +8,7 @@ namespace WindowsGame1
     class Boss1 : Character
     {
         public Boss1(Vector2 position)
-            : base("planet", new Vector2(700, 476), 350, 5000, 30, hp: 2)
+            : base("planet", new Vector2(700, 476), 350, 5000, 30, 0, 2)
         {
 
             this.position = position;

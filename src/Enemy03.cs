@@ -14,7 +14,7 @@ namespace WindowsGame1
         private Vector2 shotPosition;
 
         public Enemy03(Vector2 position,float start,float stop) :
-                                        base("enemy07", new Vector2(32, 32), 15, 1, 3f) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
+                                        base("enemy07", new Vector2(32, 32), 15, 1, 3f, 0, 1) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
         {
             //エネミーの初期位置
             this.position = position;

@@ -18,7 +18,7 @@ namespace WindowsGame1
         private Vector2 playerPosition;
 
         public Enemy07(Vector2 position, float start, float stop, Character player)
-            : base("enemy07", new Vector2(32, 32), 15, 1, 15, hp: 1)//エネミー生成
+            : base("enemy07", new Vector2(32, 32), 15, 1, 15, 0, 1)//エネミー生成
         {
             this.position = position;
             this.start = start;

@@ -17,7 +17,7 @@ namespace WindowsGame1
         private Vector2 playerPosition;
 
         public Enemy09e(Vector2 position, float start, float stop, Character player)
-            : base("enemy03", new Vector2(32, 32), 15, 1, 3, hp: 1)//エネミー生成
+            : base("enemy03", new Vector2(32, 32), 15, 1, 3, 0, 1)//エネミー生成
         {
             this.position = position;
             this.start = start;

@@ -30,7 +30,7 @@ namespace WindowsGame1
         private Vector2 playerPosition;
 
         public Enemy14(Vector2 position, float start, float stop, Character player) :
-                                        base("enemy03", new Vector2(32, 32), 15, 1, 5f) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
+                                        base("enemy03", new Vector2(32, 32), 15, 1, 5f, 0, 1) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
         {
             //エネミーの初期位置
             this.position = position;

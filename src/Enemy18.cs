@@ -29,7 +29,7 @@ namespace WindowsGame1
         /// LineX sets the column this enemy slides left toward.
         /// </summary>
         public Enemy18(Vector2 position, float start, float stop, int LineX, Character player)
-            : base("enemy01", new Vector2(32, 32), 15, 1, 10, hp: 1)//エネミー生成
+            : base("enemy01", new Vector2(32, 32), 15, 1, 10, 0, 1)//エネミー生成
         {
             this.position = position;
             this.start = start;

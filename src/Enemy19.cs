@@ -31,7 +31,7 @@ namespace WindowsGame1
         /// positionX sets the column this enemy slides toward.
         /// </summary>
         public Enemy19(Vector2 position, float start, float stop, int positionX, Character player)
-            : base("enemy01", new Vector2(32, 32), 15, 1, 10, hp: 1)//エネミー生成
+            : base("enemy01", new Vector2(32, 32), 15, 1, 10, 0, 1)//エネミー生成
         {
             this.position = position;
             this.start = start;

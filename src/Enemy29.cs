@@ -32,7 +32,7 @@ namespace WindowsGame1
 
         #region コンストラクタ
         public Enemy29(Vector2 position, float start, float stop, Character player)
-            : base("enemy02", new Vector2(32, 32), 15, 1, 45, hp: 1)//エネミー生成
+            : base("enemy02", new Vector2(32, 32), 15, 1, 45, 0, 1)//エネミー生成
         {
             this.position = position;
             this.start = start;

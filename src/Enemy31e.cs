@@ -29,7 +29,7 @@ namespace WindowsGame1
         private int j;
 
         public Enemy31e(Vector2 position, float start, float stop, Character player) :
-                                        base("enemy06", new Vector2(32, 32), 15, 1, 20f) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
+                                        base("enemy06", new Vector2(32, 32), 15, 1, 20f, 0, 1) //敵キャラの画像、当たり判定、列1つ上げるべきHP、ショットの画像
         {
             //エネミーの初期位置
             this.position = position;

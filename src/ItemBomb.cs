@@ -25,7 +25,7 @@ namespace WindowsGame1
         /// spawn point.
         /// </summary>
         public ItemBomb(Vector2 position, int moveX, int moveY)
-            : base("ItemBomb", new Vector2(32, 32), 48, 1, 3, BitmapCollisionSize: 3)
+            : base("ItemBomb", new Vector2(32, 32), 48, 1, 3, 3, 0)
         {
             this.position = position;
 

@@ -23,7 +23,7 @@ namespace WindowsGame1
         /// moveX and moveY give the initial burst velocity.
         /// </summary>
         public ItemType(Vector2 position, int moveX, int moveY)
-            : base("ItemType", new Vector2(32, 32), 48, 1, 3, BitmapCollisionSize: 2)
+            : base("ItemType", new Vector2(32, 32), 48, 1, 3, 2, 0)
         {
             this.position = position;
 
