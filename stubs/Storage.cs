@@ -49,7 +49,8 @@ namespace Microsoft.Xna.Framework.Storage
         internal StorageContainer(string displayName)
         {
             this.folder = Path.Combine(
-                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData,
+                    Environment.SpecialFolderOption.Create),
                 "WindowsGame1", displayName);
             Directory.CreateDirectory(this.folder);
         }
