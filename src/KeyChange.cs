@@ -82,13 +82,13 @@ namespace WindowsGame1
                 isPressKey = false;
             }
     
-            // Every pass stores keys[0], so only the first reported pressed key counts when
-            // several are down; with none pressed, key keeps its last value.
+            // The last reported pressed key counts when several are down, so a key pressed while
+            // Space is still held is taken; with none pressed, key keeps its last value.
             KeyboardState keyboardState = Keyboard.GetState();
             Keys[] keys = keyboardState.GetPressedKeys();
             for (int i = 0; i < keys.Length; i++)
             {
-                key = (int)keys[0];
+                key = (int)keys[i];
             }
             // Cases are integer values of Keys; unlisted values leave keys, changeKey and
             // changePosition unchanged.
@@ -96,9 +96,7 @@ namespace WindowsGame1
             {
                 case 48: this.keys = KeysSelect.Num0; changeKey = "0-9"; changePosition = 0; break;
                 case 49: this.keys = KeysSelect.Num1; changeKey = "0-9"; changePosition = 1; break;
-                // This case updates the label and slot but not this.keys, so the binding keeps
-                // whatever key was captured before.
-                case 50: changeKey = "0-9"; changePosition = 2; break;
+                case 50: this.keys = KeysSelect.Num2; changeKey = "0-9"; changePosition = 2; break;
                 case 51: this.keys = KeysSelect.Num3; changeKey = "0-9"; changePosition = 3; break;
                 case 52: this.keys = KeysSelect.Num4; changeKey = "0-9"; changePosition = 4; break;
                 case 53: this.keys = KeysSelect.Num5; changeKey = "0-9"; changePosition = 5; break;
