@@ -13,9 +13,10 @@ namespace WindowsGame1.Tests
 {
     /// <summary>
     /// Runs the real Game1 frame by frame, as Program starts it, with the keys a test holds.
-    /// Saves go to a temporary folder of its own.
+    /// Saves go to a temporary folder of its own. A game is never disposed: MonoGame's OpenAL
+    /// does not start again in the same process once a game has shut it down.
     /// </summary>
-    class GameDriver : IDisposable
+    class GameDriver
     {
         private static readonly MethodInfo setKeys =
             typeof(Keyboard).GetMethod("SetKeys", BindingFlags.Static | BindingFlags.NonPublic);
@@ -81,12 +82,6 @@ namespace WindowsGame1.Tests
         public string SaveFile
         {
             get { return Path.Combine(SaveFolder, "WindowsGame1", "SaveData", "savegame.sav"); }
-        }
-
-        public void Dispose()
-        {
-            Step(0);
-            Game.Dispose();
         }
     }
 }
