@@ -108,6 +108,7 @@ namespace WindowsGame1{
             stage.isDead = false;
             // Static flags must be reset here or a new run would start in the post-boss state.
             Boss2.Boss2End = false;
+            Character.bossDead = false;
             shorttimer = 0;
         }
 
