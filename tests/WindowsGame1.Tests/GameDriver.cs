@@ -18,21 +18,38 @@ namespace WindowsGame1.Tests
     /// </summary>
     class GameDriver
     {
+        // Kept alive, so that no game is finalized, and so shut down, under a later one.
+        private static readonly List<Game1> games = new List<Game1>();
+
         private static readonly MethodInfo setKeys =
             typeof(Keyboard).GetMethod("SetKeys", BindingFlags.Static | BindingFlags.NonPublic);
 
         public readonly Game1 Game;
         public readonly string SaveFolder;
 
-        public GameDriver()
+        /// <summary>
+        /// A new start of the program; with a save folder, one that reads the saves left there.
+        /// </summary>
+        public GameDriver(string saveFolder = null)
         {
-            SaveFolder = Path.Combine(Path.GetTempPath(), "WindowsGame1.Tests", Guid.NewGuid().ToString());
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", SaveFolder);
+            SaveFolder = saveFolder ?? NewSaveFolder();
             FreshStatics();
             Game = new Game1();
+            games.Add(Game);
             // One Update and one Draw per RunOneFrame, without waiting for the 60 Hz clock.
             Game.IsFixedTimeStep = false;
             Step(1);
+        }
+
+        /// <summary>
+        /// Points the storage stand-in at a new empty folder, and returns it.
+        /// </summary>
+        public static string NewSaveFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "WindowsGame1.Tests", Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            return folder;
         }
 
         /// <summary>
@@ -45,11 +62,17 @@ namespace WindowsGame1.Tests
             Score.canHighScore = true;
             Score.highScore = 0;
             Game1.gameExit = false;
+            Pause.porse = false;
+        }
+
+        public static void SetKeys(params Keys[] keys)
+        {
+            setKeys.Invoke(null, new object[] { new List<Keys>(keys) });
         }
 
         public void Step(int frames, params Keys[] keys)
         {
-            setKeys.Invoke(null, new object[] { new List<Keys>(keys) });
+            SetKeys(keys);
             for (int i = 0; i < frames; i++)
             {
                 Game.RunOneFrame();
@@ -67,16 +90,28 @@ namespace WindowsGame1.Tests
 
         public object Scene
         {
-            get
-            {
-                object manager = Field(Game, "sceneManager");
-                return Field(manager, "currentScene");
-            }
+            get { return Field<object>(Field<object>(Game, "sceneManager"), "currentScene"); }
         }
 
-        public static object Field(object owner, string name)
+        /// <summary>
+        /// A private field of the current scene.
+        /// </summary>
+        public T SceneField<T>(string name)
         {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            return Field<T>(Scene, name);
+        }
+
+        public Sound Sound
+        {
+            get { return Field<Sound>(Game, "sound"); }
+        }
+
+        /// <summary>
+        /// A private field of the game's own objects, as the game has joined them.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         public string SaveFile
