@@ -186,6 +186,7 @@ namespace WindowsGame1
 					else if (e.EnemyOrBoss == 2)
 					{
 						e.Hit();
+						e.EnemyHit();
 						score.Add(eihp * 10000);
 					}
 					// 移動先を取得しておく
@@ -252,7 +253,7 @@ namespace WindowsGame1
 		void CollisionBombEnemyOne(Character b, Character e, Score score)
 		{
 			int eihp = e.GetPoint();
-			if (b.IsCollision(e) && !e.EnemyDead)
+			if (b.collisionSize > 0 && b.IsCollision(e) && !e.EnemyDead)
 			{
 				score.Add(eihp);
 				// ボスあったたらボスHPを減らす
@@ -285,6 +286,7 @@ namespace WindowsGame1
 					}
 					// 演出を付けてから消滅 //当たったら死ぬ
 					e.Hit();
+					e.EnemyHit();
 					PlayDestroySE();
 
 					// 移動先を取得しておく
@@ -345,7 +347,7 @@ namespace WindowsGame1
 		void CollisionEnemyPlanDOne(Character e, Character ef, Score score)
 		{
 			int eihp = e.GetPoint();
-			if (e.IsCollision(ef) && !e.EnemyDead)
+			if (ef.collisionSize > 0 && e.IsCollision(ef) && !e.EnemyDead)
 			{
 				score.Add(eihp);
 				// ボスあったたらボスHPを減らす
@@ -377,6 +379,7 @@ namespace WindowsGame1
 					}
 					// 演出を付けてから消滅
 					e.Hit();
+					e.EnemyHit();
 					// Beam kills add the base point value a second time on top of the kill bonus.
 					score.Add(eihp);
 					PlayDestroySE();

@@ -51,7 +51,7 @@ namespace WindowsGame1
                 }
             }
 
-            if (position.X < -3200)
+            if (position.X > 3200)
             {
                 isDead = true;
             }

@@ -48,7 +48,7 @@ namespace WindowsGame1
                 this.EnemyShot();
             }
             
-                if (position.X < -80.0f * 40.0f)
+                if (position.X > 80.0f * 40.0f)
                 {
                     this.isDead = true;
                 }

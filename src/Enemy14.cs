@@ -70,7 +70,7 @@ namespace WindowsGame1
                 }
 
             // Exit threshold is far beyond the screen, so removal relies on it leaving view.
-            if (position.X > 1000 * 5)
+            if (position.Y > 1000 * 5)
             {
                 isDead = true;
             }

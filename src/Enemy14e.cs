@@ -58,7 +58,7 @@ namespace WindowsGame1
             }
             // Shots are still updated and drawn after EnemyDead, so bullets already fired outlive
             // the sprite.
-            if (position.X > 5000.0f) isDead = true;
+            if (position.Y > 5000.0f) isDead = true;
             foreach (Character s in enemyShots) s.Update();
             enemyShots.RemoveAll(character => character.IsDead());
         }

@@ -59,9 +59,8 @@ namespace WindowsGame1 {
                 }
             }
 
-            // Removal only checks X past 701; once point 2 is reached X stops changing, so an
-            // enemy that did not pass 701 is never removed this way.
-            if (position.X > 701) isDead = true;
+            // Removed once it has descended past Y 701 in leg 2.
+            if (position.Y > 701) isDead = true;
                         
             foreach (Character shot in enemyShots) {
                 shot.Update();
@@ -86,7 +85,7 @@ namespace WindowsGame1 {
                     if (position.Y > 200) point = 1;
                     break;
                 case 1: position.X += 2.0f;
-                    // Leg 1 ends just after X 600, below the 701 removal line.
+                    // Leg 1 ends just after X 600.
                     if (position.X > 600) point = 2;
                     break;
                 case 2: position.Y += ENEMY_SPEED_Y;

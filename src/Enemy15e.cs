@@ -56,9 +56,8 @@ namespace WindowsGame1
                     EnemyShot();
                 }
             }
-            // Leg 1 stops at X>600, so this only triggers if the enemy starts beyond 701;
-            // otherwise it leaves only by descending in leg 2.
-            if(position.X > 701)
+            // Leg 1 stops at X>600, so the enemy leaves by descending in leg 2.
+            if(position.Y > 701)
             {
                 isDead = true;
             }
@@ -87,8 +86,8 @@ namespace WindowsGame1
         //敵の移動
         public void EnemyMove()
         {
-            // Path: move down until Y>200, then right until X>600, then down forever, each at 2
-            // pixels per frame.
+            // Path: move down until Y>200, then right until X>600, then down until removed, each
+            // at 2 pixels per frame.
             switch (point)
             {
                 case 0:

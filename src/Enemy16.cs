@@ -66,7 +66,7 @@ namespace WindowsGame1
                 }
             }
 
-            if (position.X > 701)
+            if (position.Y > 701)
             {
                 isDead = true;
             }
@@ -100,14 +100,12 @@ namespace WindowsGame1
             {
                 case 0:
                     // Exact float compare: the enemy stops only if 700 minus LineX is reached by
-                    // steps of 4 from the spawn X, otherwise it keeps going until removed past X
-                    // 701.
+                    // steps of 4 from the spawn X, otherwise it keeps going.
                     if (position.X != 700 - LineX)
                     {
                         position.X+=4.0f;
                     }
-                    // Starts dropping three seconds after stop; nothing removes it for leaving the
-                    // bottom.
+                    // Starts dropping three seconds after stop, and is removed past Y 701.
                     if (timer > (stop + 3) * time)
                     {
                         point = 1;

@@ -56,9 +56,8 @@ namespace WindowsGame1
                     EnemyShot();
                 }
             }
-            // Removal at X above 701 only happens if the column 700 - LineX lies beyond 701,
-            // meaning LineX is negative.
-            if (position.X > 701)
+            // Removed once it has dropped past Y 701.
+            if (position.Y > 701)
             {
                 isDead = true;
             }

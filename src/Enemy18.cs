@@ -60,8 +60,8 @@ namespace WindowsGame1
             {
                 EnemyShot();
             }
-            // Removed only past X 701, yet its path moves left and then down.
-            if (position.X > 701)
+            // Its path moves left and then down, so it is removed past Y 701.
+            if (position.Y > 701)
             {
                 isDead = true;
             }

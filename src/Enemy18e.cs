@@ -48,7 +48,7 @@ namespace WindowsGame1
                 EnemyShot();
             }
 
-            if (position.X > 701)
+            if (position.Y > 701)
             {
                 isDead = true;
             }

@@ -65,8 +65,8 @@ namespace WindowsGame1
             {
                 EnemyShot();
             }
-            // Removed only after passing the right edge at 701.
-            if (position.X > 701)
+            // Removed only after falling past Y 701.
+            if (position.Y > 701)
             {
                 isDead = true;
             }

@@ -51,9 +51,9 @@ namespace WindowsGame1
                 }
             }
 
-            // It is removed only after leaving past the right edge at X 701. Its shots keep
-            // updating until then, even after EnemyDead.
-            if (position.X > 701)
+            // It is removed only after falling past Y 701. Its shots keep updating until then,
+            // even after EnemyDead.
+            if (position.Y > 701)
             {
                 isDead = true;
             }

@@ -78,9 +78,8 @@ namespace WindowsGame1
                 }
             }
 
-            // Only X is checked, but this enemy moves only in Y, so removal depends on the X it
-            // starts at.
-            if (position.X > 701.0f)
+            // This enemy moves only in Y, so Y is checked.
+            if (position.Y > 701.0f)
             {
                 isDead = true;
             }

@@ -58,7 +58,7 @@ namespace WindowsGame1
                 EnemyShot();
             }
 
-            if (position.X > 701)//画面外に行ったら死ぬ
+            if (position.Y > 701)//画面外に行ったら死ぬ
             {
                 isDead = true;
             }

@@ -68,7 +68,7 @@ namespace WindowsGame1
 			}
 
 			// 画面外に出たら削除
-			if (position.Y > 1200)
+			if (position.Y > 1200 || position.Y < -1200)
 			{
 				isDead = true;
 			}

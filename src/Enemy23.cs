@@ -52,8 +52,8 @@ namespace WindowsGame1
                 EnemyShot();
             }
 
-            // Only the right edge is checked, although the edge legs can also move left.
-            if (position.X > 750)//画面外に行ったら死ぬ
+            // It leaves by sinking, so the bottom edge is checked.
+            if (position.Y > 750)//画面外に行ったら死ぬ
             {
                 isDead = true;
             }

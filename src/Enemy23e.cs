@@ -76,9 +76,8 @@ namespace WindowsGame1
                     EnemyShot();
                 }
             }
-            // Only the right-hand edge is checked; an enemy that sinks without moving right is not
-            // removed here.
-            if(position.X > 750.0f)
+            // It leaves by sinking, so the bottom edge is checked.
+            if(position.Y > 750.0f)
             {
                 isDead = true;
             }

@@ -9,7 +9,7 @@ namespace WindowsGame1
 {
     /// <summary>
     /// Runs a five-leg path that turns at set screen zones, firing on a short cycle inside its
-    /// window; removed past X 750.
+    /// window; removed past X 750 or -750.
     /// </summary>
     class Enemy27 : Character
     {
@@ -74,7 +74,7 @@ namespace WindowsGame1
                 }
             }
 
-            if (position.X > 750)
+            if (position.X > 750 || position.X < -750)
             {
                 isDead = true;
             }

@@ -65,9 +65,9 @@ namespace WindowsGame1
                     EnemyShot();
                 }
             }
-            // Leaving past X 750 ends the enemy. Its shots still update and draw here until they
-            // are removed.
-            if (position.X > 750)
+            // Leaving past X 750 or -750 ends the enemy. Its shots still update and draw here until
+            // they are removed.
+            if (position.X > 750 || position.X < -750)
             {
                 isDead = true;
             }

@@ -68,8 +68,8 @@ namespace WindowsGame1
                     this.EnemyShot();
                 }
 
-            // Removal is tested on X only, while movement changes only Y.
-            if (position.X > 750)
+            // Movement changes only Y, so removal is tested on Y.
+            if (position.Y > 750)
             {
                 isDead = true;
             }

@@ -52,9 +52,9 @@ namespace WindowsGame1
             {
                  this.EnemyShot(); 
             }
-            // Only the timed exit after stop + 2 units changes Y, and nothing shown changes X
-            // after a jump, which keeps X between 100 and 599.
-            if (position.X > 750)
+            // It leaves by the timed drift down after stop + 2 units; jumps keep Y between 100
+            // and 399.
+            if (position.Y > 750)
             {
                 isDead = true;
             }

@@ -68,7 +68,7 @@ namespace WindowsGame1
                     this.EnemyShot();
                 }
 
-            if (position.X > 750)
+            if (position.Y > 750)
             {
                 isDead = true;
             }

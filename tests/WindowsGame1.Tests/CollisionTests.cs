@@ -42,6 +42,7 @@ namespace WindowsGame1.Tests
         private readonly Collision collision;
         private readonly List<Character> enemies = new List<Character>();
         private readonly List<Character> shots = new List<Character>();
+        private readonly List<Character> bombs = new List<Character>();
 
         public CollisionTests()
         {
@@ -56,7 +57,7 @@ namespace WindowsGame1.Tests
 
         private void Update()
         {
-            collision.Update(player, enemies, shots, new List<Character>(), new List<Character>(), score, life, bombmark);
+            collision.Update(player, enemies, shots, bombs, new List<Character>(), score, life, bombmark);
         }
 
         [Fact]
@@ -89,14 +90,41 @@ namespace WindowsGame1.Tests
             BossHP.zan = 0;
             boss.hp = 1;
             enemies.Add(boss);
+            // The second shot on the boss in the frame it dies pays nothing more.
+            shots.Add(new Shot(boss.position, 0));
             shots.Add(new Shot(boss.position, 0));
             Update();
             Assert.Equal(1 + 10000, Score.gameScore);
             Assert.Equal(-Boss2.BossHP, BossHP.zan);
             Assert.True(boss.IsDead());
+            Assert.False(shots[1].IsDead());
             Assert.Contains(collision.GetItem(), item => item is ItemBomb);
             Assert.Contains(collision.GetItem(), item => item is ItemLife);
-            Assert.True(collision.GetItem().FindAll(item => item is ItemScore).Count >= 300);
+            Assert.Equal(300, collision.GetItem().FindAll(item => item is ItemScore).Count);
+        }
+
+        [Fact]
+        public void ABombHitsABossOnceAndAKillOnce()
+        {
+            // A bomb starts at (0, 450); the boss sits inside its own radius of the bomb.
+            Boss2 boss = new Boss2(new Vector2(0, 450), 1f, 2f, player);
+            enemies.Add(boss);
+            bombs.Add(new Bomb(Vector2.Zero, bombmark, sound));
+            Update();
+            Update();
+            Assert.Equal(150 - 40, boss.hp);
+            Assert.Equal(1, Score.gameScore);
+
+            // Two bombs on an ordinary enemy: one kill, scored once.
+            enemies.Clear();
+            bombs.Clear();
+            Enemy01 enemy = new Enemy01(new Vector2(100, 100), 1f, 2f, player);
+            enemies.Add(enemy);
+            bombs.Add(new Bomb(Vector2.Zero, bombmark, sound));
+            bombs.Add(new Bomb(Vector2.Zero, bombmark, sound));
+            Update();
+            Assert.True(enemy.IsDead());
+            Assert.Equal(1 + 1 + 10, Score.gameScore);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using WindowsGame1;
 using Xunit;
@@ -22,6 +23,28 @@ namespace WindowsGame1.Tests
                 bool easy = points < 130;
                 Assert.Equal(easy, Character.isEasy);
                 Assert.Contains(stage.GetEnemy(), enemy => enemy.GetType() == (easy ? typeof(Enemy05e) : typeof(Enemy05)));
+            }
+        }
+
+        [Fact]
+        public void EnemiesThatLeaveTheScreenAreRemoved()
+        {
+            Player player = new Player(new Bombmark(), new GameDriver().Sound);
+            player.Initialize();
+            // As the stages send them: right and down, teleports then a drift down, and a slide
+            // then a fall.
+            foreach (Character enemy in new Character[] {
+                new Enemy04a(new Vector2(100, -32), 0f, 4f),
+                new Enemy31(new Vector2(350, 288), 0f, 40f, player),
+                new Enemy31e(new Vector2(350, 288), 0f, 36f, player),
+                new Enemy19e(new Vector2(350, -32), 1.8f, 6f, 48, player) })
+            {
+                for (int i = 0; i < 4000 && !enemy.IsDead(); i++)
+                {
+                    enemy.Update();
+                }
+                Assert.True(enemy.IsDead(), enemy.GetType().Name);
+                Assert.True(enemy.position.X > 700 || enemy.position.Y > 576, enemy.GetType().Name);
             }
         }
 
