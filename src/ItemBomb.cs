@@ -35,11 +35,11 @@ namespace WindowsGame1
             this.moveY = moveY;
             if (moveX == 0)
             {
-                moveX = 1;
+                this.moveX = 1;
             }
             if (moveY == 0)
             {
-                moveY = 1;
+                this.moveY = 1;
             }
         }
         #endregion
@@ -98,9 +98,8 @@ namespace WindowsGame1
                 {
                     moveY -= 0.05f;
                 }
-                // Both components must be at or below 0.2. A negative component always passes this
-                // test.
-                if (moveX <= 0.2 && moveY <= 0.2)
+                // Both components must be within 0.2 of zero, whichever way they point.
+                if (Math.Abs(moveX) <= 0.2 && Math.Abs(moveY) <= 0.2)
                 {
                     move = false;
                     moveX = 0;

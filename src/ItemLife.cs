@@ -26,14 +26,14 @@ namespace WindowsGame1
             this.moveX = moveX;
             this.moveY = moveY;
 
-            // These test the parameters, not the fields, so a zero push stays zero.
+            // A zero push becomes 1, so the item always moves on both axes.
             if (moveX == 0)
             {
-                moveX = 1;
+                this.moveX = 1;
             }
             if (moveY == 0)
             {
-                moveY = 1;
+                this.moveY = 1;
             }
         }
 
@@ -82,9 +82,9 @@ namespace WindowsGame1
                 {
                     moveY -= 0.05f;
                 }
-                // Compares raw values, so a negative push already passes; the ease-off then ends
-                // and the item begins to fall.
-                if (moveX <= 0.2f && moveY <= 0.2f)
+                // Once both pushes are within 0.2 of zero, whichever way they point, the ease-off
+                // ends and the item begins to fall.
+                if (Math.Abs(moveX) <= 0.2f && Math.Abs(moveY) <= 0.2f)
                 {
                     move = false;
                     moveX = 0;

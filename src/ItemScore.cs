@@ -76,9 +76,8 @@ namespace WindowsGame1
                     moveY -= 0.05f;
                 }
 
-                // Only checks upper bounds, so a negative moveX or moveY passes this test at once
-                // and stops the burst on the first frame.
-                if (moveX <= 0.2f && moveY <= 0.2f)
+                // Both components must be within 0.2 of zero, whichever way they point.
+                if (Math.Abs(moveX) <= 0.2f && Math.Abs(moveY) <= 0.2f)
                 {
                     move = false;
                     moveX = 0;

@@ -503,6 +503,7 @@ namespace WindowsGame1
                             MissileTime = 0;
                         }
 
+                        PlayShotSE();
                         CanShot = false;
                         ShotTime = 0;
                         break;
@@ -857,12 +858,12 @@ namespace WindowsGame1
 
         double moveX;
         /// <summary>
-        /// The result is an integer from rand.Next plus a fraction between -1 and 1, so the values
-        /// are not whole numbers.
+        /// The result is an integer from range1 to range2, both included, plus a fraction between -1
+        /// and 1, so the values are not whole numbers.
         /// </summary>
         private double RandX(int range1, int range2)
         {
-            moveX = rand.Next(range1, range2);
+            moveX = rand.Next(range1, range2 + 1);
             moveX += rand.NextDouble() * 2 - 1;
             return moveX;
         }

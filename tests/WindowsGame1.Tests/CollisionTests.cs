@@ -32,6 +32,21 @@ namespace WindowsGame1.Tests
         }
     }
 
+    public class ItemTests
+    {
+        [Fact]
+        public void AnItemThrownUpAndLeftKeepsItsBurstUntilItEasesOff()
+        {
+            ItemType item = new ItemType(new Vector2(350, 300), -3, -3);
+            for (int i = 0; i < 10; i++)
+            {
+                item.Update();
+            }
+            Assert.True(item.position.X < 350 - 20);
+            Assert.True(item.position.Y < 300 - 20);
+        }
+    }
+
     public class CollisionTests
     {
         private readonly Sound sound = new GameDriver().Sound;
