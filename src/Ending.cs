@@ -114,11 +114,13 @@ namespace WindowsGame1
                        isEnd = true;
                        sound.Stop("ending");
                        Next();
+                       // The ending music stays stopped once the scene has ended.
+                       return;
                     }
                }  
             }
 
-            // Runs every frame while the scene is active.
+            // Runs every frame while the scene is active, until it ends.
             sound.Stop("stage2");
             sound.Play("ending");
         }

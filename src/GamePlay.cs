@@ -110,6 +110,7 @@ namespace WindowsGame1{
             Boss2.Boss2End = false;
             Character.bossDead = false;
             shorttimer = 0;
+            endingTime = 0;
         }
 
         public void Update() {

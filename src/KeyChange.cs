@@ -24,7 +24,7 @@ namespace WindowsGame1
         private int commandSelect;
         /// <summary>
         /// Candidate binding, kept across frames, so Change keeps reapplying the last captured key
-        /// every Draw until another is pressed.
+        /// every Draw until another is pressed. None until a key is captured on this visit.
         /// </summary>
         private Keys keys;
 
@@ -58,6 +58,9 @@ namespace WindowsGame1
             // Treat Space as already held so the release edge is needed before the exit edge
             // counts.
             isPressKey = true;
+            // No key is captured yet on this visit.
+            key = 0;
+            keys = Keys.None;
 
             commandSelect = Option.commandSelect;
         }
@@ -171,9 +174,12 @@ namespace WindowsGame1
             renderer.DrawTexture("KeyChange_Space", new Vector2(100, 480));
             renderer.DrawText(changeKey, new Vector2(512, 283), changePosition);
 
-            // Runs from Draw, so the binding is applied every frame the scene draws, not only on a
-            // key press.
-            Change();
+            // Runs from Draw, so the binding is applied every frame the scene draws once a key has
+            // been captured on this visit.
+            if (keys != Keys.None)
+            {
+                Change();
+            }
         }
 
         /// <summary>

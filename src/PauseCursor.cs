@@ -55,7 +55,8 @@ namespace WindowsGame1
                     isPressKey = true;
                 }
                 KeyboardState state2 = Keyboard.GetState();
-                if (state2.IsKeyDown(Keys.Down) == true)
+                // Skipped when Up has just moved the cursor, so a frame moves it at most once.
+                if (state2.IsKeyDown(Keys.Down) == true && isPressKey == false)
                 {
                     PlaySelectSE();
                     // Only the bottom row (335) is above 330, so Down wraps it to the top row

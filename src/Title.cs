@@ -252,7 +252,18 @@ namespace WindowsGame1
             
             Stream stream = container.OpenFile(filename, FileMode.Open);
             XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
-            SaveGameData data = (SaveGameData)serializer.Deserialize(stream);
+            SaveGameData data;
+            // A corrupt or cut-off save file counts as no save file.
+            try
+            {
+                data = (SaveGameData)serializer.Deserialize(stream);
+            }
+            catch (InvalidOperationException)
+            {
+                stream.Close();
+                container.Dispose();
+                return;
+            }
 
             Score.highScore = data.highScore;
             

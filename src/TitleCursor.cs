@@ -49,7 +49,8 @@ namespace WindowsGame1
                         isPressKey = true;
                     }
                     KeyboardState key2 = Keyboard.GetState();
-                    if (key2.IsKeyDown(Keys.Down))
+                    // Skipped when Up has just moved the cursor, so a frame moves it at most once.
+                    if (key2.IsKeyDown(Keys.Down) && !isPressKey)
                     {
                         PlaySelectSE();
                         // Down from the bottom row wraps to the top row (306).

@@ -261,6 +261,20 @@ namespace WindowsGame1.Tests
             driver.Step(3, Keys.Space);
             Assert.IsType<KeyChange>(driver.Scene);
 
+            // Leaving with no key pressed keeps the binding.
+            driver.Step(3);
+            driver.Press(Keys.Space);
+            Assert.IsType<Option>(driver.Scene);
+            Assert.Equal(Keys.A, Player.key_shot);
+            Assert.Equal("A-N", Option.changeKey_shot);
+            // The option screen opens on its first command again.
+            driver.Press(Keys.Right);
+            driver.Press(Keys.Down);
+            driver.Press(Keys.Down);
+            driver.Press(Keys.Down);
+            driver.Step(3, Keys.Space);
+            Assert.IsType<KeyChange>(driver.Scene);
+
             // 2 goes down while the Space that opened the screen is still held.
             driver.Step(3, Keys.Space, Keys.D2);
             driver.Step(3);
@@ -293,6 +307,14 @@ namespace WindowsGame1.Tests
             Assert.Equal("O-Z", Option.changeKey_bomb);
             Assert.Equal(9, Option.changePosition_bomb);
             Assert.Equal(Keys.A, Player.key_shot);
+
+            // A cut-off save file counts as none: the title opens with the defaults.
+            string save = File.ReadAllText(driver.SaveFile);
+            File.WriteAllText(driver.SaveFile, save.Substring(0, save.Length / 2));
+            driver = new GameDriver(driver.SaveFolder);
+            Assert.IsType<Title>(driver.Scene);
+            Assert.Equal(0, Score.highScore);
+            Assert.Equal(Keys.S, Player.key_bomb);
         }
     }
 }
