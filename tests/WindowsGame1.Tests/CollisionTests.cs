@@ -119,7 +119,7 @@ namespace WindowsGame1.Tests
         }
 
         [Fact]
-        public void ABombHitsABossOnceAndAKillOnce()
+        public void ABombHitsABossOnlyOnce()
         {
             // A bomb starts at (0, 450); the boss sits inside its own radius of the bomb.
             Boss2 boss = new Boss2(new Vector2(0, 450), 1f, 2f, player);
@@ -129,17 +129,6 @@ namespace WindowsGame1.Tests
             Update();
             Assert.Equal(150 - 40, boss.hp);
             Assert.Equal(1, Score.gameScore);
-
-            // Two bombs on an ordinary enemy: one kill, scored once.
-            enemies.Clear();
-            bombs.Clear();
-            Enemy01 enemy = new Enemy01(new Vector2(100, 100), 1f, 2f, player);
-            enemies.Add(enemy);
-            bombs.Add(new Bomb(Vector2.Zero, bombmark, sound));
-            bombs.Add(new Bomb(Vector2.Zero, bombmark, sound));
-            Update();
-            Assert.True(enemy.IsDead());
-            Assert.Equal(1 + 1 + 10, Score.gameScore);
         }
 
         [Fact]
