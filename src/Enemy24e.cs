@@ -90,15 +90,15 @@ namespace WindowsGame1
                             // movement, and once a step crosses the bound the movement stops.
                             if (position.X <= 100)
                             {
-                                position.X += +ENEMY_SPEED_X * (float)Math.Cos((double)angle);
-                                position.Y += +ENEMY_SPEED_Y * (float)Math.Sin((double)angle);
+                                position.X += ENEMY_SPEED_X * (float)Math.Cos(angle);
+                                position.Y += ENEMY_SPEED_Y * (float)Math.Sin(angle);
                             }
                             break;
                         case false:
                             if (position.X >= 600)
                             {
-                                position.X -= ENEMY_SPEED_X * (float)Math.Cos((double)angle);
-                                position.Y += ENEMY_SPEED_Y * (float)Math.Sin((double)angle);
+                                position.X -= ENEMY_SPEED_X * (float)Math.Cos(angle);
+                                position.Y += ENEMY_SPEED_Y * (float)Math.Sin(angle);
                             }
                             break;
                     }

@@ -204,10 +204,6 @@ namespace WindowsGame1
         /// <param name="gameTime">ゲーム時間</param>
         protected override void Update(GameTime gameTime)
         {
-            // Not used; scene updates run per frame, so enemy speeds and timers count frames, not
-            // seconds.
-            float deltaSeconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
-
             base.Update(gameTime);
 
             sceneManager.Update();

@@ -156,8 +156,7 @@ namespace WindowsGame1
             // together they cover the screen as Y runs from 0 to height.
             renderer.DrawTexture("stage01", this.position);
 
-            Vector2 stagebouhan = new Vector2(0, this.position.Y - height);//ステージの描画位置
-            renderer.DrawTexture("stage01", stagebouhan);
+            renderer.DrawTexture("stage01", new Vector2(0, this.position.Y - height));//ステージの描画位置
 
 
             // Enemies are drawn after both background copies so they appear over the stage art.

@@ -227,8 +227,7 @@ namespace WindowsGame1
         public override void Draw(Renderer renderer)
         {
             renderer.DrawTexture("stage02", position);
-            Vector2 position2 = new Vector2(0, position.Y - height);
-            renderer.DrawTexture("stage02", position2);
+            renderer.DrawTexture("stage02", new Vector2(0, position.Y - height));
             foreach (Character enemy in enemies)
             {
                 enemy.Draw(renderer);
