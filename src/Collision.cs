@@ -509,7 +509,7 @@ namespace WindowsGame1
 					{
 						bombmark.AddPlus();
 					}
-					if (i.ItemNumber == 4)
+					if (i.ItemNumber == (int)ItemStatus.LIFE)
 					{
 						life.AddPlus();
 					}

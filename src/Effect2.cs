@@ -24,7 +24,7 @@ namespace WindowsGame1
 
         //コンストラクタ　　座標　文字　幅　高さ　速さ　アニメスピード　当たり判定用内半径　当たり判定用外半径
         public Effect2(float x, float y)
-            : base("explosion02", new Vector2(640, 240), 200 * 1, 0, 0.0f, 0, 0)
+            : base("explosion02", new Vector2(sizeX, sizeY), 200 * 1, 0, 0.0f, 0, 0)
         {
             position.X = x;
             position.Y = y;

@@ -87,8 +87,8 @@ namespace WindowsGame1
                 shotPosition = position;
 
                 // Patterns 2 and 3 from the same point make a pair fired together.
-                enemyShots.Add(new EnemyShot(shotPosition, 2));
-                enemyShots.Add(new EnemyShot(shotPosition, 3));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_TWO));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_THREE));
                 EnemyCanShot = false;
                 EnemyShotTime = 0;
             }

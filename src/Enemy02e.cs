@@ -78,8 +78,8 @@ namespace WindowsGame1
             if (EnemyCanShot == true)
             {
                 this.shotPosition = this.position;
-                enemyShots.Add(new EnemyShot(shotPosition, 2));
-                enemyShots.Add(new EnemyShot(shotPosition, 3));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_TWO));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_THREE));
                 EnemyCanShot = false;
                 EnemyShotTime = 0;
             }

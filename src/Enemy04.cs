@@ -90,13 +90,13 @@ namespace WindowsGame1 {
                 shotPosition = position;
                 // The second argument picks the shot pattern inside EnemyShot; these eight numbers
                 // make up the fan.
-                enemyShots.Add(new EnemyShot(shotPosition, 0 ));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_BELOW_TWO));
                 enemyShots.Add(new EnemyShot(shotPosition, 5 ));
                 enemyShots.Add(new EnemyShot(shotPosition, 6 ));
                 enemyShots.Add(new EnemyShot(shotPosition, 7 ));
-                enemyShots.Add(new EnemyShot(shotPosition, 8 ));
-                enemyShots.Add(new EnemyShot(shotPosition, 9 ));
-                enemyShots.Add(new EnemyShot(shotPosition, 10 ));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_FOUR));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_BELOW_FOUR));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_LEFT_BELOW));
                 enemyShots.Add(new EnemyShot(shotPosition, 11 ));
                 
 

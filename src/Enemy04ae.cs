@@ -91,9 +91,9 @@ namespace WindowsGame1
             {
                 shotPosition = position;
                 // Four shot kinds from one point make a fixed spread that ignores the player.
-                enemyShots.Add(new EnemyShot(shotPosition, 0));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_BELOW_TWO));
                 enemyShots.Add(new EnemyShot(shotPosition, 1));
-                enemyShots.Add(new EnemyShot(shotPosition, 8));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_FOUR));
                 enemyShots.Add(new EnemyShot(shotPosition, 11));
                 this.EnemyCanShot = false;
 

@@ -86,11 +86,11 @@ namespace WindowsGame1
                 // the player is above it.
                 if (playerPosition.Y >= position.Y)
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 14, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_BELOW, playerPosition));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 15, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_UPPER, playerPosition));
                 }
                 EnemyCanShot = false;
                 EnemyShotTime = 0;

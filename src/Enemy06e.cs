@@ -101,9 +101,9 @@ namespace WindowsGame1
                 playerPosition = player.GetPosition();
                 // One volley is shot types 0, 1, 8 and 11, all aimed at the player position
                 // sampled on this frame.
-                enemyShots.Add(new EnemyShot(shotPosition, 0, playerPosition));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_BELOW_TWO, playerPosition));
                 enemyShots.Add(new EnemyShot(shotPosition, 1, playerPosition));
-                enemyShots.Add(new EnemyShot(shotPosition, 8, playerPosition));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.YELLOWLAZER_FOUR, playerPosition));
                 enemyShots.Add(new EnemyShot(shotPosition, 11, playerPosition));
                 EnemyCanShot = false;
                 EnemyShotTime = 0;

@@ -113,11 +113,11 @@ namespace WindowsGame1
                 // enemy.
                 if (playerPosition.Y >= position.Y)
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 14, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_BELOW, playerPosition));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 15, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_UPPER, playerPosition));
                 }
                 // After a shot, 11 frames pass before the next one, about 5.5 shots per second.
                 EnemyCanShot = false;

@@ -115,11 +115,11 @@ namespace WindowsGame1
                 // A different shot kind is used when the player is above the enemy.
                 if (playerPosition.Y >= this.position.Y)
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 14, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_BELOW, playerPosition));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 15, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_UPPER, playerPosition));
                 }
                 this.EnemyCanShot = false;
 

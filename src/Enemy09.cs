@@ -116,11 +116,11 @@ namespace WindowsGame1
                 // when the player is above.
                 if (playerPosition.Y >= position.Y)
                 {                    
-                    enemyShots.Add(new EnemyShot(shotPosition, 14, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_BELOW, playerPosition));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 15, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_UPPER, playerPosition));
                 }
    
                 EnemyCanShot = false;

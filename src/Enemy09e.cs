@@ -112,11 +112,11 @@ namespace WindowsGame1
                 playerPosition = player.GetPosition();
                 if (playerPosition.Y >= position.Y)
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 14, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_BELOW, playerPosition));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 15, playerPosition));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.BUTTERFLY_RIGHT_UPPER, playerPosition));
                 }
                 // 26 frames between shots, about 2.3 per second.
                 EnemyCanShot = false;

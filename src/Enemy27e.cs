@@ -176,11 +176,11 @@ namespace WindowsGame1
                 // Type 47 is used at Y 260 or above on screen (smaller Y), type 48 below.
                 if (260 >= position.Y)
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 47));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.KUROTURUAMI));
                 }
                 else
                 {
-                    enemyShots.Add(new EnemyShot(shotPosition, 48));
+                    enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.Ami));
                 }
                 EnemyCanShot = false;
                 EnemyShotTime = 0;

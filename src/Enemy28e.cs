@@ -122,8 +122,8 @@ namespace WindowsGame1
             {
                 shotPosition = position;
                 // Each volley is one shot of type 2 and one of type 3 from the same point.
-                enemyShots.Add(new EnemyShot(shotPosition, 2));
-                enemyShots.Add(new EnemyShot(shotPosition, 3));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_TWO));
+                enemyShots.Add(new EnemyShot(shotPosition, EnemyShotStatus.PINKLAZER_BELOW_THREE));
                 EnemyCanShot = false;
                 EnemyShotTime = 0;
             }

@@ -30,8 +30,8 @@ namespace WindowsGame1
             graphics = new GraphicsDeviceManager(this);
             // Fixed 1024x576 back buffer; the enemy boundaries such as X 600/701 and Y -300 are in
             // these pixel coordinates.
-            graphics.PreferredBackBufferWidth = 1024;
-            graphics.PreferredBackBufferHeight = 576;
+            graphics.PreferredBackBufferWidth = Screen.width;
+            graphics.PreferredBackBufferHeight = Screen.height;
         }
 
 

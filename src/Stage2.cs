@@ -570,13 +570,13 @@ namespace WindowsGame1
                 enemyPosition = new Vector2(700-radius, 250);
                 enemies.Add(new Enemy25(enemyPosition, 1f, 30f, player));
             }
-            // Y = 576 + radius places these just below the bottom edge, taken here as 576, so they
-            // enter from below.
+            // Y = Screen.height + radius places these just below the bottom edge, so they enter from
+            // below.
             if (Timer.gameTime == time * 145)
             {
-                enemyPosition = new Vector2(50, 576+radius);
+                enemyPosition = new Vector2(50, Screen.height + radius);
                 enemies.Add(new Enemy26(enemyPosition, 1.5f, 15f, player));
-                enemyPosition = new Vector2(650, 576+radius);
+                enemyPosition = new Vector2(650, Screen.height + radius);
                 enemies.Add(new Enemy26(enemyPosition, 1.5f, 15f, player));
             }
         }
@@ -1001,9 +1001,9 @@ namespace WindowsGame1
             }
             if (Timer.gameTime == time * 145)
             {
-                enemyPosition = new Vector2(50, 576 + radius);
+                enemyPosition = new Vector2(50, Screen.height + radius);
                 enemies.Add(new Enemy26e(enemyPosition, 1.5f, 15f, player));
-                enemyPosition = new Vector2(650, 576 + radius);
+                enemyPosition = new Vector2(650, Screen.height + radius);
                 enemies.Add(new Enemy26e(enemyPosition, 1.5f, 15f, player));
             }
         }
