@@ -150,11 +150,11 @@ namespace WindowsGame1
 		{
 			// Read before the hit so every award below uses the same point value even if hp
 			// changes it.
-			int eihp = e.GetPoint();
+			int points = e.GetPoint();
 			// EnemyDead stops a dying enemy from scoring or dropping items twice.
 			if (s.IsCollision(e) && !e.EnemyDead)
 			{
-				score.Add(eihp);
+				score.Add(points);
 				// ボスあったたらボスHPを減らす
 				if (e.EnemyOrBoss == 2)
 				{
@@ -181,13 +181,13 @@ namespace WindowsGame1
 						e.EnemyHit();
 						// Kill bonus is ten times the point value for a normal enemy, e.g. 100
 						// points gives 1000 extra.
-						score.Add(eihp * 10);
+						score.Add(points * 10);
 					}
 					else if (e.EnemyOrBoss == 2)
 					{
 						e.Hit();
 						e.EnemyHit();
-						score.Add(eihp * 10000);
+						score.Add(points * 10000);
 					}
 					// 移動先を取得しておく
 					position = e.GetPosition();
@@ -252,10 +252,10 @@ namespace WindowsGame1
 		// ボムと敵が一つのコリジョン判定
 		void CollisionBombEnemyOne(Character b, Character e, Score score)
 		{
-			int eihp = e.GetPoint();
+			int points = e.GetPoint();
 			if (b.collisionSize > 0 && b.IsCollision(e) && !e.EnemyDead)
 			{
-				score.Add(eihp);
+				score.Add(points);
 				// ボスあったたらボスHPを減らす
 				if (e.EnemyOrBoss == 2)
 				{
@@ -278,11 +278,11 @@ namespace WindowsGame1
 				{
 					if (e.EnemyOrBoss == 1)
 					{
-						score.Add(eihp * 10);
+						score.Add(points * 10);
 					}
 					else if (e.EnemyOrBoss == 2)
 					{
-						score.Add(eihp * 10000);
+						score.Add(points * 10000);
 					}
 					// 演出を付けてから消滅 //当たったら死ぬ
 					e.Hit();
@@ -346,10 +346,10 @@ namespace WindowsGame1
 		// 敵とプラズマ砲
 		void CollisionEnemyPlanDOne(Character e, Character ef, Score score)
 		{
-			int eihp = e.GetPoint();
+			int points = e.GetPoint();
 			if (ef.collisionSize > 0 && e.IsCollision(ef) && !e.EnemyDead)
 			{
-				score.Add(eihp);
+				score.Add(points);
 				// ボスあったたらボスHPを減らす
 				if (e.EnemyOrBoss == 2)
 				{
@@ -371,17 +371,17 @@ namespace WindowsGame1
 				{
 					if (e.EnemyOrBoss == 1)
 					{
-						score.Add(eihp * 10);
+						score.Add(points * 10);
 					}
 					else if (e.EnemyOrBoss == 2)
 					{
-						score.Add(eihp * 10000);
+						score.Add(points * 10000);
 					}
 					// 演出を付けてから消滅
 					e.Hit();
 					e.EnemyHit();
 					// Beam kills add the base point value a second time on top of the kill bonus.
-					score.Add(eihp);
+					score.Add(points);
 					PlayDestroySE();
 
 					// 移動先を取得しておく
