@@ -95,7 +95,7 @@ namespace WindowsGame1
                     // minus the starting X must be an even number of 0 or more.
                     if (position.X != 634 - LineX)
                     {
-                        position.X += 2;
+                        position.X += ENEMY_SPEED;
                     }
                     // For example, stop 4 starts the exit after frame 360.
                     if(timer > (stop + 2) * time)
@@ -105,7 +105,7 @@ namespace WindowsGame1
                     break;
 
                 case 2:
-                    position.Y += 2;
+                    position.Y += ENEMY_SPEED;
                     break;
             }
         }

@@ -116,7 +116,7 @@ namespace WindowsGame1
                     // from it by a multiple of 2.
                     if (position.Y != LineY + 150)
                     {
-                        position.Y += 2.0f;
+                        position.Y += ENEMY_SPEED_Y;
                     }
                     // Two seconds after firing stops it leaves the line and falls 2 pixels per
                     // frame.
@@ -127,7 +127,7 @@ namespace WindowsGame1
                         break;
 
                 case 1:
-                    position.Y += 2.0f;
+                    position.Y += ENEMY_SPEED_Y;
                     break;
 
                 default:

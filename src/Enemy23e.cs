@@ -130,7 +130,7 @@ namespace WindowsGame1
             // any diagonal move.
             if (timer > (stop + 2.0f) * time)
             {
-                position.Y += 2.0f;
+                position.Y += ENEMY_SPEED_Y;
             }
         }
        /// ーーーーーーーーーーーーーーーーーーーーー

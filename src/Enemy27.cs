@@ -115,7 +115,7 @@ namespace WindowsGame1
         {
             if (move1)
             {
-                position.X += 5;
+                position.X += ENEMY_SPEED_X;
             }
             if (move2)
             {
@@ -123,28 +123,28 @@ namespace WindowsGame1
 
                 // Leg 2 goes down-left at 36 degrees, leg 3 up-right at 72, leg 4 down-right at
                 // 72, leg 5 up-left at 36.
-                position.X -= 5 * (float)(Math.Cos(angle));
-                position.Y += 5 * (float)(Math.Sin(angle));
+                position.X -= ENEMY_SPEED_X * (float)Math.Cos(angle);
+                position.Y += ENEMY_SPEED_Y * (float)Math.Sin(angle);
 
             }
             if (move3)
             {
                 angle = MathHelper.Pi * 2 / 5;
 
-                position.X += 5 * (float)(Math.Cos(angle));
-                position.Y -= 5 * (float)(Math.Sin(angle));
+                position.X += ENEMY_SPEED_X * (float)Math.Cos(angle);
+                position.Y -= ENEMY_SPEED_Y * (float)Math.Sin(angle);
             }
 
             if (move4)
             {
-                position.X += 5 * (float)(Math.Cos(angle));
-                position.Y += 5 * (float)(Math.Sin(angle));
+                position.X += ENEMY_SPEED_X * (float)Math.Cos(angle);
+                position.Y += ENEMY_SPEED_Y * (float)Math.Sin(angle);
             }
             if (move5)
             {
                 angle = MathHelper.Pi / 5;
-                position.X -= 5 * (float)(Math.Cos(angle));
-                position.Y -= 5 * (float)(Math.Sin(angle));
+                position.X -= ENEMY_SPEED_X * (float)Math.Cos(angle);
+                position.Y -= ENEMY_SPEED_Y * (float)Math.Sin(angle);
             }
 
             // Turns happen only until two seconds after the window ends; past that the current leg
